@@ -1,0 +1,460 @@
+using UnityEngine;
+
+public class Botao : MonoBehaviour {
+
+	private float buttonStiffness;
+	private float buttonDamping;
+	private float buttonStaticFriction;
+	private float buttonDynamicFriction;
+	private float buttonPopThrough;
+	private float buttonPuncturedStaticFriction;
+	private float buttonPuncturedDynamicFriction;
+
+	public static string Stiffness;
+	public static string Damping;
+	public static string StaticFriction;
+	public static string DynamicFriction;
+	public static string PopThrough;
+	public static string PuncturedStaticFriction;
+	public static string PuncturedDynamicFriction;
+
+	public static GameObject ObjCena;
+
+	//Variaveis de Texto
+	public Texture imagem;
+	public Texture helpImagem;
+
+	private HapticProperties myHapticPropertiesScript;
+
+	//Variaveis do Botao Help e Back
+	public static int exp = 1;
+	private Rect rectHelp = new Rect(Screen.width / 1.464f, Screen.height / 1.25f, Screen.width / 3.46f, Screen.height / 12f);
+	private Rect rectBckHelp = new Rect(Screen.width / 0.2f, Screen.height / 1.1f, Screen.width / 3.46f, Screen.height / 12f);
+	private Rect rectGroup = new Rect(0, 0, Screen.width / 1f, Screen.height / 1f);
+	private Rect rectHelpImage = new Rect(Screen.width / 0.2f, -50, Screen.width / 1f, Screen.height / 1f);
+
+	void Awake(){
+		
+		ObjCena = GameObject.FindGameObjectWithTag ("Touchable");
+		
+		GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+		int ObjCount = 0;
+		foreach (GameObject obj in listaObjetosScene) {
+			ReadHapticProperties(ObjCount, obj);
+			ObjCount++;
+		}
+	}
+	
+	public void ReadHapticProperties(int ObjId, GameObject obj){
+
+		myHapticPropertiesScript = (HapticProperties)obj.transform.GetComponent<HapticProperties> (); //Get the HapticProperties Scrip into Objeto
+
+		if (myHapticPropertiesScript == null) {
+			PluginImport.SetStiffness (ObjId, 1.0f);
+			PluginImport.SetDamping (ObjId, 0.0f);
+			PluginImport.SetStaticFriction (ObjId, 0.0f);
+			PluginImport.SetDynamicFriction (ObjId, 0.0f);
+			PluginImport.SetPopThrough (ObjId, 0.0f);
+			PluginImport.SetPuncturedStaticFriction (ObjId, 0.0f);
+			PluginImport.SetPuncturedDynamicFriction (ObjId, 0.0f);
+			Debug.Log ("Haptic Characteristics not set for " + obj.name);			
+		} else {
+			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("stiffness"), myHapticPropertiesScript.stiffness);
+			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("damping"), myHapticPropertiesScript.damping);
+			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("staticFriction"), myHapticPropertiesScript.staticFriction);
+			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("dynamicFriction"), myHapticPropertiesScript.dynamicFriction); 
+			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("popThrough"), myHapticPropertiesScript.popThrough);
+			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("puncturedStaticFriction"), myHapticPropertiesScript.puncturedStaticFriction);
+			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("puncturedDynamicFriction"), myHapticPropertiesScript.puncturedDynamicFriction);
+		}
+	}
+	
+	
+	
+
+	//Fun√ßao de loop
+	void Update () {
+
+		//Get the Material properties into local variables
+		buttonStiffness = myHapticPropertiesScript.stiffness;
+		buttonDamping = myHapticPropertiesScript.damping;
+		buttonStaticFriction = myHapticPropertiesScript.staticFriction;
+		buttonDynamicFriction = myHapticPropertiesScript.dynamicFriction;
+		buttonPopThrough = myHapticPropertiesScript.popThrough;
+		buttonPuncturedStaticFriction = myHapticPropertiesScript.puncturedStaticFriction;
+		buttonPuncturedDynamicFriction = myHapticPropertiesScript.puncturedDynamicFriction;
+
+		ControlStiffness ();
+		ControlDamping ();
+		ControlStaticFriction ();
+		ControlDynamicFriction ();
+		ControlPopThrough ();
+		ControlPuncturedStaticFriction ();
+		ControlPuncturedDynamicFriction ();
+	}
+
+	//Stiffness
+	void ControlStiffness ()
+	{
+		if (Input.GetKey (KeyCode.Q)) {
+			if (buttonStiffness < 1) {
+				if (PluginImport.GetButton1State ()) {
+					myHapticPropertiesScript.stiffness = myHapticPropertiesScript.stiffness + 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetStiffness (ObjId, buttonStiffness);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.stiffness = 1;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetStiffness (ObjId, buttonStiffness);
+				}
+			}
+			
+			if (buttonStiffness >= 0) {
+				if (PluginImport.GetButton2State ()) {
+					myHapticPropertiesScript.stiffness = myHapticPropertiesScript.stiffness - 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetStiffness (ObjId, buttonStiffness);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.stiffness = 0;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetStiffness (ObjId, buttonStiffness);
+				}
+			}
+		}
+	}
+	
+	
+	//Damping
+	void ControlDamping ()
+	{
+		if (Input.GetKey (KeyCode.W)) {
+			if (buttonDamping < 1) {
+				if (PluginImport.GetButton1State ()) {
+					myHapticPropertiesScript.damping = myHapticPropertiesScript.damping + 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetDamping (ObjId, buttonDamping);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.damping = 1;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetDamping (ObjId, buttonDamping);
+				}
+			}
+			
+			if (buttonDamping >= 0) {
+				if (PluginImport.GetButton2State ()) {
+					myHapticPropertiesScript.damping = myHapticPropertiesScript.damping - 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetDamping (ObjId, buttonDamping);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.damping = 0;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetDamping (ObjId, buttonDamping);
+				}
+			}
+		}
+	}
+	
+	
+	//StaticFriction
+	void ControlStaticFriction ()
+	{
+		if (Input.GetKey (KeyCode.E)) {
+			if (buttonStaticFriction < 1) {
+				if (PluginImport.GetButton1State ()) {
+					myHapticPropertiesScript.staticFriction = myHapticPropertiesScript.staticFriction + 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetStaticFriction (ObjId, buttonStaticFriction);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.staticFriction = 1;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetStaticFriction (ObjId, buttonStaticFriction);
+				}
+			}
+			
+			if (buttonStaticFriction >= 0) {
+				if (PluginImport.GetButton2State ()) {
+					myHapticPropertiesScript.staticFriction = myHapticPropertiesScript.staticFriction - 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetStaticFriction (ObjId, buttonStaticFriction);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.staticFriction = 0;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetStaticFriction (ObjId, buttonStaticFriction);
+				}
+			}
+		}
+	}
+	
+	
+	//DynamicFriction
+	void ControlDynamicFriction ()
+	{
+		if (Input.GetKey (KeyCode.R)) {
+			if (buttonDynamicFriction < 1) {
+				if (PluginImport.GetButton1State ()) {
+					myHapticPropertiesScript.dynamicFriction = myHapticPropertiesScript.dynamicFriction + 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetDynamicFriction (ObjId, buttonDynamicFriction);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.dynamicFriction = 1;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetDynamicFriction (ObjId, buttonDynamicFriction);
+				}
+			}
+			
+			if (buttonDynamicFriction >= 0) {
+				if (PluginImport.GetButton2State ()) {
+					myHapticPropertiesScript.dynamicFriction = myHapticPropertiesScript.dynamicFriction - 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetDynamicFriction (ObjId, buttonDynamicFriction);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.dynamicFriction = 0;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetDynamicFriction (ObjId, buttonDynamicFriction);
+				}
+			}
+		}
+	}
+	
+	
+	//PopThrough
+	void ControlPopThrough ()
+	{
+		if (Input.GetKey (KeyCode.A)) {
+			if (buttonPopThrough < 1) {
+				if (PluginImport.GetButton1State ()) {
+					myHapticPropertiesScript.popThrough = myHapticPropertiesScript.popThrough + 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetPopThrough (ObjId, buttonPopThrough);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.popThrough = 1;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetPopThrough (ObjId, buttonPopThrough);
+				}
+			}
+			
+			if (buttonPopThrough >= 0) {
+				if (PluginImport.GetButton2State ()) {
+					myHapticPropertiesScript.popThrough = myHapticPropertiesScript.popThrough - 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetPopThrough (ObjId, buttonPopThrough);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.popThrough = 0;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetPopThrough (ObjId, buttonPopThrough);
+				}
+			}
+		}
+	}
+	
+	
+	//PuncturedStaticFriction
+	void ControlPuncturedStaticFriction ()
+	{
+		if (Input.GetKey (KeyCode.S)) {
+			if (buttonPuncturedStaticFriction < 1) {
+				if (PluginImport.GetButton1State ()) {
+					myHapticPropertiesScript.puncturedStaticFriction = myHapticPropertiesScript.puncturedStaticFriction + 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetPuncturedStaticFriction (ObjId, buttonPuncturedStaticFriction);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.puncturedStaticFriction = 1;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetPuncturedStaticFriction (ObjId, buttonPuncturedStaticFriction);
+				}
+			}
+			
+			if (buttonPuncturedStaticFriction >= 0) {
+				if (PluginImport.GetButton2State ()) {
+					myHapticPropertiesScript.puncturedStaticFriction = myHapticPropertiesScript.puncturedStaticFriction - 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetPuncturedStaticFriction (ObjId, buttonPuncturedStaticFriction);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.puncturedStaticFriction = 0;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetPuncturedStaticFriction (ObjId, buttonPuncturedStaticFriction);
+				}
+			}
+		}
+	}
+	
+	
+	//PuncturedDynamicFriction
+	void ControlPuncturedDynamicFriction ()
+	{
+		if (Input.GetKey (KeyCode.D)) {
+			if (buttonPuncturedDynamicFriction < 1) {
+				if (PluginImport.GetButton1State ()) {
+					myHapticPropertiesScript.puncturedDynamicFriction = myHapticPropertiesScript.puncturedDynamicFriction + 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetPuncturedDynamicFriction (ObjId, buttonPuncturedDynamicFriction);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.puncturedDynamicFriction = 1;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetPuncturedDynamicFriction (ObjId, buttonPuncturedDynamicFriction);
+				}
+			}
+			
+			if (buttonPuncturedDynamicFriction >= 0) {
+				if (PluginImport.GetButton2State ()) {
+					myHapticPropertiesScript.puncturedDynamicFriction = myHapticPropertiesScript.puncturedDynamicFriction - 0.05f * Time.deltaTime;
+					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+						PluginImport.SetPuncturedDynamicFriction (ObjId, buttonPuncturedDynamicFriction);
+					}
+				}
+			} else {
+				myHapticPropertiesScript.puncturedDynamicFriction = 0;
+				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
+				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
+					PluginImport.SetPuncturedDynamicFriction (ObjId, buttonPuncturedDynamicFriction);
+				}
+			}
+		}
+	}
+	
+	//UI
+	void OnGUI()
+	{
+		//Style guiStyleButton help
+		GUIStyle guiStyleHelp = new GUIStyle(GUI.skin.button);
+		guiStyleHelp.fontSize = (Screen.width / 28 + Screen.height / 28) / 2;
+		guiStyleHelp.normal.textColor = Color.white;
+		
+		//Style guiStyleLabel name
+		GUIStyle guiStyle = new GUIStyle(GUI.skin.label);
+		guiStyle.fontSize = (Screen.width / 14 + Screen.height / 14) / 2;
+		guiStyle.alignment = TextAnchor.MiddleCenter;
+		guiStyle.alignment = GUI.skin.button.alignment;
+		
+		//Style guiStyleLabel info
+		GUIStyle guiStyleLabels = new GUIStyle(GUI.skin.label);
+		guiStyleLabels.fontSize = (Screen.width / 42 + Screen.height / 42) / 2;
+		guiStyleLabels.alignment = TextAnchor.MiddleCenter;
+		
+		//Style guiStyleBoxs title
+		GUIStyle guiStyleBoxs = new GUIStyle(GUI.skin.label);
+		guiStyleBoxs.fontSize = (Screen.width / 42 + Screen.height / 42) / 2;
+		guiStyleBoxs.alignment = TextAnchor.MiddleLeft;
+		guiStyleBoxs.border.left = 5;
+		
+		//Style guiStyleBoxs values
+		GUIStyle guiStyleBoxsV = new GUIStyle(GUI.skin.label);
+		guiStyleBoxsV.fontSize = (Screen.width / 42 + Screen.height / 42) / 2;
+		guiStyleBoxsV.alignment = TextAnchor.MiddleRight;
+		guiStyleBoxsV.border.right = 5;
+		
+		//Imagem Button Style
+		GUIStyle guiStyleImagem = new GUIStyle(GUI.skin.label);
+		guiStyleImagem.alignment = TextAnchor.MiddleCenter;
+		
+		string s; string d; string f; string g; string h; string j; string p;
+		
+		Stiffness = s = string.Format("{0:N2}", buttonStiffness);
+		Damping = d = string.Format("{0:N2}", buttonDamping);
+		StaticFriction = f = string.Format("{0:N2}", buttonStaticFriction);
+		DynamicFriction = g = string.Format("{0:N2}", buttonDynamicFriction);
+		PopThrough = h = string.Format("{0:N2}", buttonPopThrough);
+		PuncturedStaticFriction = j = string.Format("{0:N2}", buttonPuncturedStaticFriction);
+		PuncturedDynamicFriction = p = string.Format("{0:N2}", buttonPuncturedDynamicFriction);
+		string objecto = ObjCena.name;
+		
+		string a = "Values (0-1)" + "\n"+ "\n"+ "\n"+ "\n"+ "\n"+ "\n"+ "\n";
+		string t = "\n(q) Stiffness: " + "\n(w) Damping: " + "\n(e) Static Friction: " + "\n(r) Dynamic Friction: " + "\n(a) Pop Through: " + "\n(s) Punctured Static Friction: " + "\n(d) Punctured Dynamic Friction: ";
+		string values = "\n" + s + "\n" + d + "\n" + f + "\n" + g + "\n" + h + "\n" + j + "\n" + p;
+		
+		//Begin group rectGroup
+		GUI.BeginGroup(rectGroup);
+		
+		//Imagem popup
+		GUI.Label(new Rect(Screen.width / 1.9f, 0, Screen.width / 2.3f, Screen.height / 2.4f), imagem, guiStyleImagem);
+		GUI.Box(new Rect(Screen.width / 1.9f,  0, Screen.width / 2.3f, Screen.height / 0.9f), a, guiStyleLabels);
+		GUI.Box(new Rect(Screen.width / 1.9f,  0, Screen.width / 2.3f, Screen.height / 0.9f), t, guiStyleBoxs);
+		GUI.Box(new Rect(Screen.width / 1.9f,  0, Screen.width / 2.3f, Screen.height / 0.9f), values, guiStyleBoxsV);
+
+		//Nome do objeto
+		GUI.Box(new Rect(Screen.width / 20f, Screen.height / 25, Screen.width / 3.46f, Screen.height / 13f), objecto, guiStyle);
+
+		//Botao Back
+		if (GUI.Button(new Rect(Screen.width / 38f, Screen.height / 1.1f, Screen.width / 3.46f, Screen.height / 12f), "Back", guiStyleHelp)) 
+		{
+			Application.LoadLevel (1);
+		}
+		GUI.EndGroup();
+
+		if (GUI.Button(rectHelp, "Help", guiStyleHelp)) 
+		{
+			rectHelp.x = Screen.width / 0.2f;
+			rectBckHelp.x = Screen.width / 38f;
+			rectGroup.x = Screen.width / 0.2f;
+			rectHelpImage.x = 0;
+			exp = 0;
+		}
+
+		GUI.Label(rectHelpImage, helpImagem, guiStyleImagem);
+
+		//Botao Quit Help
+		if (GUI.Button(rectBckHelp, "Quit Help", guiStyleHelp)) 
+		{
+			rectHelp.x = Screen.width / 1.464f;
+			rectBckHelp.x = Screen.width / 0.2f;
+			rectGroup.x = 0;
+			rectHelpImage.x = Screen.width / 0.2f;
+			exp = 1;
+			
+		}
+
+	}
+}
