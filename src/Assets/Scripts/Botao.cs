@@ -102,14 +102,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.stiffness = myHapticPropertiesScript.stiffness + 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetStiffness (ObjId, buttonStiffness);
+						PluginImport.SetStiffness (ObjId, myHapticPropertiesScript.stiffness);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.stiffness = 1;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetStiffness (ObjId, buttonStiffness);
+					PluginImport.SetStiffness (ObjId, myHapticPropertiesScript.stiffness);
 				}
 			}
 			
@@ -118,14 +118,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.stiffness = myHapticPropertiesScript.stiffness - 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetStiffness (ObjId, buttonStiffness);
+						PluginImport.SetStiffness (ObjId, myHapticPropertiesScript.stiffness);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.stiffness = 0;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetStiffness (ObjId, buttonStiffness);
+					PluginImport.SetStiffness (ObjId, myHapticPropertiesScript.stiffness);
 				}
 			}
 		}
@@ -141,14 +141,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.damping = myHapticPropertiesScript.damping + 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetDamping (ObjId, buttonDamping);
+						PluginImport.SetDamping (ObjId, myHapticPropertiesScript.damping);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.damping = 1;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetDamping (ObjId, buttonDamping);
+					PluginImport.SetDamping (ObjId, myHapticPropertiesScript.damping);
 				}
 			}
 			
@@ -157,14 +157,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.damping = myHapticPropertiesScript.damping - 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetDamping (ObjId, buttonDamping);
+						PluginImport.SetDamping (ObjId, myHapticPropertiesScript.damping);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.damping = 0;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetDamping (ObjId, buttonDamping);
+					PluginImport.SetDamping (ObjId, myHapticPropertiesScript.damping);
 				}
 			}
 		}
@@ -180,14 +180,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.staticFriction = myHapticPropertiesScript.staticFriction + 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetStaticFriction (ObjId, buttonStaticFriction);
+						PluginImport.SetStaticFriction (ObjId, myHapticPropertiesScript.staticFriction);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.staticFriction = 1;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetStaticFriction (ObjId, buttonStaticFriction);
+					PluginImport.SetStaticFriction (ObjId, myHapticPropertiesScript.staticFriction);
 				}
 			}
 			
@@ -196,14 +196,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.staticFriction = myHapticPropertiesScript.staticFriction - 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetStaticFriction (ObjId, buttonStaticFriction);
+						PluginImport.SetStaticFriction (ObjId, myHapticPropertiesScript.staticFriction);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.staticFriction = 0;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetStaticFriction (ObjId, buttonStaticFriction);
+					PluginImport.SetStaticFriction (ObjId, myHapticPropertiesScript.staticFriction);
 				}
 			}
 		}
@@ -219,14 +219,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.dynamicFriction = myHapticPropertiesScript.dynamicFriction + 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetDynamicFriction (ObjId, buttonDynamicFriction);
+						PluginImport.SetDynamicFriction (ObjId, myHapticPropertiesScript.dynamicFriction);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.dynamicFriction = 1;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetDynamicFriction (ObjId, buttonDynamicFriction);
+					PluginImport.SetDynamicFriction (ObjId, myHapticPropertiesScript.dynamicFriction);
 				}
 			}
 			
@@ -235,14 +235,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.dynamicFriction = myHapticPropertiesScript.dynamicFriction - 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetDynamicFriction (ObjId, buttonDynamicFriction);
+						PluginImport.SetDynamicFriction (ObjId, myHapticPropertiesScript.dynamicFriction);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.dynamicFriction = 0;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetDynamicFriction (ObjId, buttonDynamicFriction);
+					PluginImport.SetDynamicFriction (ObjId, myHapticPropertiesScript.dynamicFriction);
 				}
 			}
 		}
@@ -258,14 +258,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.popThrough = myHapticPropertiesScript.popThrough + 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetPopThrough (ObjId, buttonPopThrough);
+						PluginImport.SetPopThrough (ObjId, myHapticPropertiesScript.popThrough);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.popThrough = 1;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetPopThrough (ObjId, buttonPopThrough);
+					PluginImport.SetPopThrough (ObjId, myHapticPropertiesScript.popThrough);
 				}
 			}
 			
@@ -274,14 +274,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.popThrough = myHapticPropertiesScript.popThrough - 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetPopThrough (ObjId, buttonPopThrough);
+						PluginImport.SetPopThrough (ObjId, myHapticPropertiesScript.popThrough);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.popThrough = 0;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetPopThrough (ObjId, buttonPopThrough);
+					PluginImport.SetPopThrough (ObjId, myHapticPropertiesScript.popThrough);
 				}
 			}
 		}
@@ -297,14 +297,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.puncturedStaticFriction = myHapticPropertiesScript.puncturedStaticFriction + 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetPuncturedStaticFriction (ObjId, buttonPuncturedStaticFriction);
+						PluginImport.SetPuncturedStaticFriction (ObjId, myHapticPropertiesScript.puncturedStaticFriction);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.puncturedStaticFriction = 1;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetPuncturedStaticFriction (ObjId, buttonPuncturedStaticFriction);
+					PluginImport.SetPuncturedStaticFriction (ObjId, myHapticPropertiesScript.puncturedStaticFriction);
 				}
 			}
 			
@@ -313,14 +313,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.puncturedStaticFriction = myHapticPropertiesScript.puncturedStaticFriction - 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetPuncturedStaticFriction (ObjId, buttonPuncturedStaticFriction);
+						PluginImport.SetPuncturedStaticFriction (ObjId, myHapticPropertiesScript.puncturedStaticFriction);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.puncturedStaticFriction = 0;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetPuncturedStaticFriction (ObjId, buttonPuncturedStaticFriction);
+					PluginImport.SetPuncturedStaticFriction (ObjId, myHapticPropertiesScript.puncturedStaticFriction);
 				}
 			}
 		}
@@ -336,14 +336,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.puncturedDynamicFriction = myHapticPropertiesScript.puncturedDynamicFriction + 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetPuncturedDynamicFriction (ObjId, buttonPuncturedDynamicFriction);
+						PluginImport.SetPuncturedDynamicFriction (ObjId, myHapticPropertiesScript.puncturedDynamicFriction);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.puncturedDynamicFriction = 1;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetPuncturedDynamicFriction (ObjId, buttonPuncturedDynamicFriction);
+					PluginImport.SetPuncturedDynamicFriction (ObjId, myHapticPropertiesScript.puncturedDynamicFriction);
 				}
 			}
 			
@@ -352,14 +352,14 @@ public class Botao : MonoBehaviour {
 					myHapticPropertiesScript.puncturedDynamicFriction = myHapticPropertiesScript.puncturedDynamicFriction - 0.05f * Time.deltaTime;
 					GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 					for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-						PluginImport.SetPuncturedDynamicFriction (ObjId, buttonPuncturedDynamicFriction);
+						PluginImport.SetPuncturedDynamicFriction (ObjId, myHapticPropertiesScript.puncturedDynamicFriction);
 					}
 				}
 			} else {
 				myHapticPropertiesScript.puncturedDynamicFriction = 0;
 				GameObject[] listaObjetosScene = GameObject.FindGameObjectsWithTag ("Touchable");
 				for (int ObjId = 0; ObjId < listaObjetosScene.Length; ObjId++) {
-					PluginImport.SetPuncturedDynamicFriction (ObjId, buttonPuncturedDynamicFriction);
+					PluginImport.SetPuncturedDynamicFriction (ObjId, myHapticPropertiesScript.puncturedDynamicFriction);
 				}
 			}
 		}
