@@ -34,17 +34,39 @@ public class CalibrationTests
 		{
 			new GameObject("Glass") { tag = "Touchable" };
 			new GameObject("Wood") { tag = "Touchable" }.AddComponent<HapticProperties>().stiffness = 0.4f;
+			new GameObject("Stone") { tag = "Touchable" };
 			new GameObject("Calibrador").AddComponent<Botao>();
 		};
-		TextWriter console = Console.Out;
-		StringWriter log = new StringWriter();
+		Player.Levels[3] = () =>
+		{
+			new GameObject("Glass") { tag = "Touchable" };
+			new GameObject("Calibrador").AddComponent<Botao>();
+		};
+		TextWriter console = Console.Out, errorConsole = Console.Error;
+		StringWriter log = new StringWriter(), errors = new StringWriter();
 		Console.SetOut(log);
-		try { Play.Level(2); }
-		finally { Console.SetOut(console); }
+		Console.SetError(errors);
+		try
+		{
+			Play.Level(2);
+			Assert.Equal(new[] { 1f, 0, 0, 0, 0, 0, 0 }, names.Select(n => PluginImport.properties[(0, n)]));
+			Assert.Equal(0.4f, PluginImport.properties[(1, "stiffness")]);
+			Assert.Contains("\n0.40\n0.00\n0.00\n0.00\n0.00\n0.00\n0.00", Player.Shown);
+			// The last object has none: Wood's are the ones adjusted, and sent to every object.
+			Player.Key(KeyCode.Q, true);
+			Player.Mouse(0, true, 0, 0);
+			Player.RunFrame();
+			Player.Mouse(0, false, 0, 0);
+			Player.Key(KeyCode.Q, false);
+			Assert.True(PluginImport.properties[(2, "stiffness")] > 0.4f);
+			Play.Level(3);
+			Player.RunFrame();
+		}
+		finally { Console.SetOut(console); Console.SetError(errorConsole); }
 		Assert.Contains("Haptic Characteristics not set for Glass", log.ToString());
 		Assert.DoesNotContain("not set for Wood", log.ToString());
-		Assert.Equal(new[] { 1f, 0, 0, 0, 0, 0, 0 }, names.Select(n => PluginImport.properties[(0, n)]));
-		Assert.Equal(0.4f, PluginImport.properties[(1, "stiffness")]);
+		Assert.Contains("Haptic Characteristics not set for Stone", log.ToString());
+		Assert.Equal("", errors.ToString());
 	}
 
 	[Fact]

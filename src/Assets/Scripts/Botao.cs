@@ -47,9 +47,9 @@ public class Botao : MonoBehaviour {
 	
 	public void ReadHapticProperties(int ObjId, GameObject obj){
 
-		myHapticPropertiesScript = (HapticProperties)obj.transform.GetComponent<HapticProperties> (); //Get the HapticProperties Scrip into Objeto
+		HapticProperties hapticPropertiesScript = (HapticProperties)obj.transform.GetComponent<HapticProperties> (); //Get the HapticProperties Scrip into Objeto
 
-		if (myHapticPropertiesScript == null) {
+		if (hapticPropertiesScript == null) {
 			PluginImport.SetStiffness (ObjId, 1.0f);
 			PluginImport.SetDamping (ObjId, 0.0f);
 			PluginImport.SetStaticFriction (ObjId, 0.0f);
@@ -59,6 +59,7 @@ public class Botao : MonoBehaviour {
 			PluginImport.SetPuncturedDynamicFriction (ObjId, 0.0f);
 			Debug.Log ("Haptic Characteristics not set for " + obj.name);			
 		} else {
+			myHapticPropertiesScript = hapticPropertiesScript;
 			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("stiffness"), myHapticPropertiesScript.stiffness);
 			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("damping"), myHapticPropertiesScript.damping);
 			PluginImport.SetHapticProperty (ObjId, ConverterClass.ConvertStringToByteToIntPtr ("staticFriction"), myHapticPropertiesScript.staticFriction);
@@ -74,6 +75,10 @@ public class Botao : MonoBehaviour {
 
 	//Fun√ßao de loop
 	void Update () {
+
+		if (myHapticPropertiesScript == null) {
+			return;
+		}
 
 		//Get the Material properties into local variables
 		buttonStiffness = myHapticPropertiesScript.stiffness;
