@@ -47,7 +47,7 @@ public class Botao : MonoBehaviour {
 	
 	public void ReadHapticProperties(int ObjId, GameObject obj){
 
-		HapticProperties hapticPropertiesScript = (HapticProperties)obj.transform.GetComponent<HapticProperties> (); //Get the HapticProperties Scrip into Objeto
+		HapticProperties hapticPropertiesScript = obj.transform.GetComponent<HapticProperties> (); //Get the HapticProperties Scrip into Objeto
 
 		if (hapticPropertiesScript == null) {
 			PluginImport.SetStiffness (ObjId, 1.0f);
@@ -73,7 +73,7 @@ public class Botao : MonoBehaviour {
 	
 	
 
-	//Fun√ßao de loop
+	//Funçao de loop
 	void Update () {
 
 		if (myHapticPropertiesScript == null) {
@@ -405,28 +405,26 @@ public class Botao : MonoBehaviour {
 		GUIStyle guiStyleImagem = new GUIStyle(GUI.skin.label);
 		guiStyleImagem.alignment = TextAnchor.MiddleCenter;
 		
-		string s; string d; string f; string g; string h; string j; string p;
-		
-		Stiffness = s = string.Format("{0:N2}", buttonStiffness);
-		Damping = d = string.Format("{0:N2}", buttonDamping);
-		StaticFriction = f = string.Format("{0:N2}", buttonStaticFriction);
-		DynamicFriction = g = string.Format("{0:N2}", buttonDynamicFriction);
-		PopThrough = h = string.Format("{0:N2}", buttonPopThrough);
-		PuncturedStaticFriction = j = string.Format("{0:N2}", buttonPuncturedStaticFriction);
-		PuncturedDynamicFriction = p = string.Format("{0:N2}", buttonPuncturedDynamicFriction);
+		Stiffness = string.Format("{0:N2}", buttonStiffness);
+		Damping = string.Format("{0:N2}", buttonDamping);
+		StaticFriction = string.Format("{0:N2}", buttonStaticFriction);
+		DynamicFriction = string.Format("{0:N2}", buttonDynamicFriction);
+		PopThrough = string.Format("{0:N2}", buttonPopThrough);
+		PuncturedStaticFriction = string.Format("{0:N2}", buttonPuncturedStaticFriction);
+		PuncturedDynamicFriction = string.Format("{0:N2}", buttonPuncturedDynamicFriction);
 		string objecto = ObjCena.name;
 		
-		string a = "Values (0-1)" + "\n"+ "\n"+ "\n"+ "\n"+ "\n"+ "\n"+ "\n";
-		string t = "\n(q) Stiffness: " + "\n(w) Damping: " + "\n(e) Static Friction: " + "\n(r) Dynamic Friction: " + "\n(a) Pop Through: " + "\n(s) Punctured Static Friction: " + "\n(d) Punctured Dynamic Friction: ";
-		string values = "\n" + s + "\n" + d + "\n" + f + "\n" + g + "\n" + h + "\n" + j + "\n" + p;
+		string header = "Values (0-1)" + "\n"+ "\n"+ "\n"+ "\n"+ "\n"+ "\n"+ "\n";
+		string propertyNames = "\n(q) Stiffness: " + "\n(w) Damping: " + "\n(e) Static Friction: " + "\n(r) Dynamic Friction: " + "\n(a) Pop Through: " + "\n(s) Punctured Static Friction: " + "\n(d) Punctured Dynamic Friction: ";
+		string values = "\n" + Stiffness + "\n" + Damping + "\n" + StaticFriction + "\n" + DynamicFriction + "\n" + PopThrough + "\n" + PuncturedStaticFriction + "\n" + PuncturedDynamicFriction;
 		
 		//Begin group rectGroup
 		GUI.BeginGroup(rectGroup);
 		
 		//Imagem popup
 		GUI.Label(new Rect(Screen.width / 1.9f, 0, Screen.width / 2.3f, Screen.height / 2.4f), imagem, guiStyleImagem);
-		GUI.Box(new Rect(Screen.width / 1.9f,  0, Screen.width / 2.3f, Screen.height / 0.9f), a, guiStyleLabels);
-		GUI.Box(new Rect(Screen.width / 1.9f,  0, Screen.width / 2.3f, Screen.height / 0.9f), t, guiStyleBoxs);
+		GUI.Box(new Rect(Screen.width / 1.9f,  0, Screen.width / 2.3f, Screen.height / 0.9f), header, guiStyleLabels);
+		GUI.Box(new Rect(Screen.width / 1.9f,  0, Screen.width / 2.3f, Screen.height / 0.9f), propertyNames, guiStyleBoxs);
 		GUI.Box(new Rect(Screen.width / 1.9f,  0, Screen.width / 2.3f, Screen.height / 0.9f), values, guiStyleBoxsV);
 
 		//Nome do objeto
