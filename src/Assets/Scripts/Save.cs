@@ -27,7 +27,7 @@ public class Save : MonoBehaviour {
 		//Botao Export
 		if (GUI.Button(rectExport, "Export", guiStyleButton))
 		{
-			button1_Click(obj,e);
+			buttonExport_Click(this, EventArgs.Empty);
 		}
 	}
 	
@@ -37,10 +37,7 @@ public class Save : MonoBehaviour {
      * campo para inserir o nome do ficheiro e respetiva localizacao
      **********************************/
 	
-	private object obj;
-	private EventArgs e;
-	
-	private void button1_Click(object sender, EventArgs e)
+	private void buttonExport_Click(object sender, EventArgs e)
 	{	
 		//Conteudo do txt
 		string saveCalibration = "HAPTIC CALIBRATOR PERCEPTION OF MATERIAL PROPERTY" + "\r\n\r\n" +
@@ -54,7 +51,7 @@ public class Save : MonoBehaviour {
 				"Punctured Static Friction: " + Botao.PuncturedStaticFriction + "\r\n" + 
 				"Punctured Dynamic Friction: " + Botao.PuncturedDynamicFriction;
 		
-		byte[] u = Encoding.Unicode.GetBytes(saveCalibration);
+		byte[] bytes = Encoding.Unicode.GetBytes(saveCalibration);
 		
 		System.IO.Stream myStream;
 		
@@ -69,7 +66,7 @@ public class Save : MonoBehaviour {
 		//Janela
 		if ( saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK) {
 			if ( (myStream = saveFileDialog1.OpenFile()) != null) {
-				myStream.Write(u, 0, u.Length );
+				myStream.Write(bytes, 0, bytes.Length );
 				myStream.Close();
 				
 				DialogResult result = MessageBox.Show("File saved successfully\r\nWant to calibrate other object?","File saved",MessageBoxButtons.YesNo,MessageBoxIcon.None);
